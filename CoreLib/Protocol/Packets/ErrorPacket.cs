@@ -1,0 +1,6 @@
+namespace CoreLib.Protocol.Packets
+{
+    public class ErrorPacket : CodePacket
+    {
+    }
+}
