@@ -13,6 +13,7 @@ namespace CoreLib.Sessions
         private readonly TcpClient client;
         private readonly BinaryReader reader;
         private readonly BinaryWriter writer;
+        private volatile bool ended;
 
         /// <summary>
         /// Connects to the address and port; throws SocketException when nothing answers there.
@@ -31,8 +32,17 @@ namespace CoreLib.Sessions
             writer = new BinaryWriter(client.GetStream());
         }
 
+        /// <summary>
+        /// Returns false when the packet couldn't be sent, and once ReadPacket has seen the
+        /// connection end.
+        /// </summary>
         public bool SendPacket(Packet packet)
         {
+            if (ended)
+            {
+                return false;
+            }
+
             try
             {
                 packet.Write(writer);
@@ -55,6 +65,7 @@ namespace CoreLib.Sessions
             }
             catch (Exception e) when (e is IOException || e is ObjectDisposedException)
             {
+                ended = true;
                 return null;
             }
         }
