@@ -70,7 +70,7 @@ namespace Tests
             Assert.Contains(Resources.IncomingMessageText, Output);
             Assert.Contains("hello", Output);
 
-            Assert.Null(Enter("hi there"));
+            Assert.Null(Enter(" hi there "));
             Assert.Equal("hi there", ((MessageDataPacket)client.ReadPacket()).Message);
             Assert.Contains(Resources.YourMessageText, Output);
             Assert.Equal("", Input.Text);

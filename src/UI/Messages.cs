@@ -55,7 +55,7 @@ namespace TalsaRix.UI
         /// </summary>
         private void SendMessage(string message)
         {
-            MessagesInput.Text = MessagesInput.Text.Trim();
+            MessagesInput.Text = message = message.Trim();
 
             // Whitespace-only input sends nothing.
             if (MessagesInput.Text.Length == 0)
