@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using System.Media;
 using CoreLib.Protocol.Packets;
@@ -46,8 +47,13 @@ namespace TalsaRix.UI
             MessagesOutput.ScrollToCaret();
             MessagesOutput.Focus();
 
-            SoundPlayer player = new SoundPlayer(Resources.IncomingMessage);
-            player.Play();
+            // Load copies the sound before the stream is closed, and Play goes on from that copy.
+            using (Stream sound = Resources.IncomingMessage)
+            using (SoundPlayer player = new SoundPlayer(sound))
+            {
+                player.Load();
+                player.Play();
+            }
         }
 
         /// <summary>
