@@ -12,20 +12,20 @@ namespace TalsaRix
         /// <summary>
         /// Invoked with the host name and password once the server confirms the registration.
         /// </summary>
-        public delegate void RegistartionSuccessfullyCallback(string hostName, string password);
-        private delegate void RegistartionSuccessfullyHandler();
+        public delegate void RegistrationSuccessfullyCallback(string hostName, string password);
+        private delegate void RegistrationSuccessfullyHandler();
         private const int MIN_HOST_NAME = 3;
-        private const int MIN_HOST_PASSWROD = 8;
+        private const int MIN_HOST_PASSWORD = 8;
 
         private HostSignUpSession signUpSession;
         private ApplicationSettings settings;
-        private RegistartionSuccessfullyCallback successCallback;
+        private RegistrationSuccessfullyCallback successCallback;
 
         /// <summary>
         /// The callback may be null; a successful registration then only shows a message and closes
         /// the form.
         /// </summary>
-        public SignUp(ApplicationSettings applicationSettings, RegistartionSuccessfullyCallback callback = null)
+        public SignUp(ApplicationSettings applicationSettings, RegistrationSuccessfullyCallback callback = null)
         {
             this.successCallback = callback;
             settings = applicationSettings;
@@ -61,7 +61,7 @@ namespace TalsaRix
                 // displayed.
                 if (informCode == 63)
                 {
-                    RegistartionSuccessfully();
+                    RegistrationSuccessfully();
                     return;
                 }
 
@@ -69,13 +69,13 @@ namespace TalsaRix
             };
         }
 
-        private void RegistartionSuccessfully()
+        private void RegistrationSuccessfully()
         {
             // Session events may arrive off the UI thread, so this re-enters on the UI thread
             // before touching any controls.
             if (InvokeRequired)
             {
-                Invoke(new RegistartionSuccessfullyHandler(RegistartionSuccessfully));
+                Invoke(new RegistrationSuccessfullyHandler(RegistrationSuccessfully));
                 return;
             }
 
@@ -107,7 +107,7 @@ namespace TalsaRix
                 return;
             }
 
-            if (HostPasswordInput.Text.Length < MIN_HOST_PASSWROD)
+            if (HostPasswordInput.Text.Length < MIN_HOST_PASSWORD)
             {
                 MessageBox.Show(Resources.HostPasswordIsShortText, Resources.ErrorText, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
