@@ -71,11 +71,10 @@ namespace TalsaRix.UI
 
             MessageDataPacket packet = new MessageDataPacket();
             packet.Message = message;
-            bool completed = ClientSession.SendPacket(packet);
 
             // The reply is echoed and the input cleared only when the send succeeds. On failure
             // the text stays for a retry.
-            if (completed)
+            if (ClientSession.SendPacket(packet))
             {
                 MessagesOutput.SelectionFont = font;
                 MessagesOutput.SelectionColor = Color.Blue;
@@ -99,9 +98,8 @@ namespace TalsaRix.UI
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // Keys.Enter is nonzero, so this is true. The key press is dropped and no newline
-                // is added to the multiline box.
-                e.SuppressKeyPress = Convert.ToBoolean(Keys.Enter);
+                // The key press is dropped, so no newline is added to the multiline box.
+                e.SuppressKeyPress = true;
                 SendMessage(MessagesInput.Text);
             }
         }
